@@ -2,8 +2,10 @@ using System;
 using System.Collections;
 using System.Configuration.Install;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -48,6 +50,15 @@ namespace JavaPathClass.Tests
         {
             Assert.Equal(!accepted, form.labelError.Visible);
             Assert.Equal(accepted, form.buttonNext.Enabled);
+        }
+
+        //A JRE folder whose bin\javaw.exe writes versionOutput as java -version does.
+        private string FakeJre(string name, string versionOutput)
+        {
+            Directory.CreateDirectory(targetPath + name + "/bin");
+            File.WriteAllText(targetPath + name + "/bin/javaw.exe", "#!/bin/sh\necho '" + versionOutput + "' >&2\n");
+            Process.Start("chmod", "+x " + targetPath + name + "/bin/javaw.exe").WaitForExit();
+            return targetPath + name;
         }
 
         //Runs show, which opens a modal dialog, and hands the last form opened to answer once it is shown.
@@ -131,11 +142,29 @@ namespace JavaPathClass.Tests
             AssertJreAccepted(form, false);
             form.Close();
 
-            Directory.CreateDirectory(targetPath + "jre13/bin");
-            File.WriteAllText(targetPath + "jre13/bin/javaw.exe", "#!/bin/sh\necho 'java version \"1.3.1\"' >&2\n");
-            Process.Start("chmod", "+x " + targetPath + "jre13/bin/javaw.exe").WaitForExit();
-            form = OpenForm(targetPath + "jre13");
+            string jre13 = FakeJre("jre13", "java version \"1.3.1\"");
+            form = OpenForm(jre13);
             Assert.Equal("1.3.1", form.labelJREValue.Text);
+            AssertJreAccepted(form, false);
+            form.Close();
+
+            //A decimal comma in the user's culture must not turn 1.3 into 13.
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                form = OpenForm(jre13);
+                AssertJreAccepted(form, false);
+                form.Close();
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+
+            //A javaw.exe whose output has no version marker is no JRE.
+            form = OpenForm(FakeJre("nomarker", "Error: could not open `jvm.cfg'"));
+            Assert.False(form.labelJREValue.Visible);
             AssertJreAccepted(form, false);
             form.Close();
         }

@@ -620,13 +620,16 @@ namespace JavaPathClass
                         versionFile.Close();
                         object startParse;
                         object endParse;
-                        object quotePos;
-                        object endPos;
+                        object quotePos = -1;
+                        object endPos = -1;
                         object doubleVer;
                         startParse = Convert.ToString(contents).IndexOf("version \"");
                         endParse = Microsoft.VisualBasic.CompilerServices.Operators.AddObject(startParse, 9);
-                        quotePos = Convert.ToString(contents).IndexOf("\"", Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(Microsoft.VisualBasic.CompilerServices.Operators.AddObject(endParse, 1)));
-                        endPos = Convert.ToString(contents).IndexOf(".", Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(endParse));
+                        if (Microsoft.VisualBasic.CompilerServices.Operators.ConditionalCompareObjectGreaterEqual(startParse, 0, false))
+                        {
+                            quotePos = Convert.ToString(contents).IndexOf("\"", Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(Microsoft.VisualBasic.CompilerServices.Operators.AddObject(endParse, 1)));
+                            endPos = Convert.ToString(contents).IndexOf(".", Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(endParse));
+                        }
                         if (Microsoft.VisualBasic.CompilerServices.Operators.ConditionalCompareObjectGreater(endPos, 0, false))
                         {
                             if (Microsoft.VisualBasic.CompilerServices.Operators.ConditionalCompareObjectGreater(endPos, 0, false))
@@ -646,7 +649,7 @@ namespace JavaPathClass
                             {
                                 object versionNo;
                                 versionNo = Convert.ToString(contents).Substring(Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(endParse), Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(Microsoft.VisualBasic.CompilerServices.Operators.AddObject(Microsoft.VisualBasic.CompilerServices.Operators.SubtractObject(endPos, endParse), 1)));
-                                doubleVer = Microsoft.VisualBasic.CompilerServices.Conversions.ToDouble(versionNo);
+                                doubleVer = Convert.ToDouble(versionNo, System.Globalization.CultureInfo.InvariantCulture);
                                 if (Microsoft.VisualBasic.CompilerServices.Operators.ConditionalCompareObjectGreaterEqual(doubleVer, 1.4, false))
                                 {
                                     isJREValid = true;
