@@ -25,13 +25,13 @@ namespace JavaPathClass
 
             jreDialog = new JavaHomeForm();
             // Pass install folder to jre form
-            ((JavaHomeForm)(jreDialog)).setInstallPath(configDestination);
+            jreDialog.setInstallPath(configDestination);
             // Pass jre path to jre form
-            ((JavaHomeForm)(jreDialog)).setJavaPath(jrePath);
+            jreDialog.setJavaPath(jrePath);
             // Main app installation path
-            ((JavaHomeForm)(jreDialog)).setAppPath(targetPath);
+            jreDialog.setAppPath(targetPath);
 
-            ((JavaHomeForm)(jreDialog)).checkJre();
+            jreDialog.checkJre();
             if (DialogResult.OK != jreDialog.ShowDialog())
             {
                 throw new InstallException("Installation Aborted");
