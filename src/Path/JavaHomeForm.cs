@@ -312,11 +312,11 @@ namespace JavaPathClass
             [MethodImpl(MethodImplOptions.Synchronized)]
             set {
                 if (_labelError != null) {
-                    ((System.Windows.Forms.Control)_labelError).Click -= new EventHandler(Label4_Click);
+                    _labelError.Click -= new EventHandler(Label4_Click);
                 }
                 _labelError = value;
                 if (_labelError != null) {
-                    ((System.Windows.Forms.Control)_labelError).Click += new EventHandler(Label4_Click);
+                    _labelError.Click += new EventHandler(Label4_Click);
                 }
             }
         }
@@ -346,11 +346,11 @@ namespace JavaPathClass
             [MethodImpl(MethodImplOptions.Synchronized)]
             set {
                 if (_buttonNext != null) {
-                    ((System.Windows.Forms.Control)_buttonNext).Click -= new EventHandler(buttonNext_Click);
+                    _buttonNext.Click -= new EventHandler(buttonNext_Click);
                 }
                 _buttonNext = value;
                 if (_buttonNext != null) {
-                    ((System.Windows.Forms.Control)_buttonNext).Click += new EventHandler(buttonNext_Click);
+                    _buttonNext.Click += new EventHandler(buttonNext_Click);
                 }
             }
         }
@@ -360,11 +360,11 @@ namespace JavaPathClass
             [MethodImpl(MethodImplOptions.Synchronized)]
             set {
                 if (_textPath != null) {
-                    ((System.Windows.Forms.Control)_textPath).TextChanged -= new EventHandler(TextBox1_TextChanged);
+                    _textPath.TextChanged -= new EventHandler(TextBox1_TextChanged);
                 }
                 _textPath = value;
                 if (_textPath != null) {
-                    ((System.Windows.Forms.Control)_textPath).TextChanged += new EventHandler(TextBox1_TextChanged);
+                    _textPath.TextChanged += new EventHandler(TextBox1_TextChanged);
                 }
             }
         }
@@ -374,11 +374,11 @@ namespace JavaPathClass
             [MethodImpl(MethodImplOptions.Synchronized)]
             set {
                 if (_dialogOpenFile != null) {
-                    ((System.Windows.Forms.FileDialog)_dialogOpenFile).FileOk -= new System.ComponentModel.CancelEventHandler(OpenFileDialog1_FileOk_1);
+                    _dialogOpenFile.FileOk -= new System.ComponentModel.CancelEventHandler(OpenFileDialog1_FileOk_1);
                 }
                 _dialogOpenFile = value;
                 if (_dialogOpenFile != null) {
-                    ((System.Windows.Forms.FileDialog)_dialogOpenFile).FileOk += new System.ComponentModel.CancelEventHandler(OpenFileDialog1_FileOk_1);
+                    _dialogOpenFile.FileOk += new System.ComponentModel.CancelEventHandler(OpenFileDialog1_FileOk_1);
                 }
             }
         }
@@ -388,11 +388,11 @@ namespace JavaPathClass
             [MethodImpl(MethodImplOptions.Synchronized)]
             set {
                 if (_linkJava != null) {
-                    ((System.Windows.Forms.Control)_linkJava).Click -= new EventHandler(linkJava_Click);
+                    _linkJava.Click -= new EventHandler(linkJava_Click);
                 }
                 _linkJava = value;
                 if (_linkJava != null) {
-                    ((System.Windows.Forms.Control)_linkJava).Click += new EventHandler(linkJava_Click);
+                    _linkJava.Click += new EventHandler(linkJava_Click);
                 }
             }
         }
@@ -402,11 +402,11 @@ namespace JavaPathClass
             [MethodImpl(MethodImplOptions.Synchronized)]
             set {
                 if (_linkWellenex != null) {
-                    ((System.Windows.Forms.Control)_linkWellenex).Click -= new EventHandler(linkWellenex_Click);
+                    _linkWellenex.Click -= new EventHandler(linkWellenex_Click);
                 }
                 _linkWellenex = value;
                 if (_linkWellenex != null) {
-                    ((System.Windows.Forms.Control)_linkWellenex).Click += new EventHandler(linkWellenex_Click);
+                    _linkWellenex.Click += new EventHandler(linkWellenex_Click);
                 }
             }
         }
@@ -416,11 +416,11 @@ namespace JavaPathClass
             [MethodImpl(MethodImplOptions.Synchronized)]
             set {
                 if (_Label1 != null) {
-                    ((System.Windows.Forms.Control)_Label1).Click -= new EventHandler(Label1_Click);
+                    _Label1.Click -= new EventHandler(Label1_Click);
                 }
                 _Label1 = value;
                 if (_Label1 != null) {
-                    ((System.Windows.Forms.Control)_Label1).Click += new EventHandler(Label1_Click);
+                    _Label1.Click += new EventHandler(Label1_Click);
                 }
             }
         }
@@ -430,11 +430,11 @@ namespace JavaPathClass
             [MethodImpl(MethodImplOptions.Synchronized)]
             set {
                 if (_GroupBox1 != null) {
-                    ((System.Windows.Forms.Control)_GroupBox1).Enter -= new EventHandler(GroupBox1_Enter);
+                    _GroupBox1.Enter -= new EventHandler(GroupBox1_Enter);
                 }
                 _GroupBox1 = value;
                 if (_GroupBox1 != null) {
-                    ((System.Windows.Forms.Control)_GroupBox1).Enter += new EventHandler(GroupBox1_Enter);
+                    _GroupBox1.Enter += new EventHandler(GroupBox1_Enter);
                 }
             }
         }
@@ -464,11 +464,11 @@ namespace JavaPathClass
             [MethodImpl(MethodImplOptions.Synchronized)]
             set {
                 if (_Label2 != null) {
-                    ((System.Windows.Forms.Control)_Label2).Click -= new EventHandler(Label2_Click);
+                    _Label2.Click -= new EventHandler(Label2_Click);
                 }
                 _Label2 = value;
                 if (_Label2 != null) {
-                    ((System.Windows.Forms.Control)_Label2).Click += new EventHandler(Label2_Click);
+                    _Label2.Click += new EventHandler(Label2_Click);
                 }
             }
         }
@@ -478,11 +478,11 @@ namespace JavaPathClass
             [MethodImpl(MethodImplOptions.Synchronized)]
             set {
                 if (_Label3 != null) {
-                    ((System.Windows.Forms.Control)_Label3).Click -= new EventHandler(Label3_Click);
+                    _Label3.Click -= new EventHandler(Label3_Click);
                 }
                 _Label3 = value;
                 if (_Label3 != null) {
-                    ((System.Windows.Forms.Control)_Label3).Click += new EventHandler(Label3_Click);
+                    _Label3.Click += new EventHandler(Label3_Click);
                 }
             }
         }
@@ -492,11 +492,11 @@ namespace JavaPathClass
             [MethodImpl(MethodImplOptions.Synchronized)]
             set {
                 if (_buttonBrowse != null) {
-                    ((System.Windows.Forms.Control)_buttonBrowse).Click -= new EventHandler(buttonBrowse_Click);
+                    _buttonBrowse.Click -= new EventHandler(buttonBrowse_Click);
                 }
                 _buttonBrowse = value;
                 if (_buttonBrowse != null) {
-                    ((System.Windows.Forms.Control)_buttonBrowse).Click += new EventHandler(buttonBrowse_Click);
+                    _buttonBrowse.Click += new EventHandler(buttonBrowse_Click);
                 }
             }
         }
@@ -516,11 +516,11 @@ namespace JavaPathClass
             [MethodImpl(MethodImplOptions.Synchronized)]
             set {
                 if (_buttonCancel != null) {
-                    ((System.Windows.Forms.Control)_buttonCancel).Click -= new EventHandler(buttonCancel_Click);
+                    _buttonCancel.Click -= new EventHandler(buttonCancel_Click);
                 }
                 _buttonCancel = value;
                 if (_buttonCancel != null) {
-                    ((System.Windows.Forms.Control)_buttonCancel).Click += new EventHandler(buttonCancel_Click);
+                    _buttonCancel.Click += new EventHandler(buttonCancel_Click);
                 }
             }
         }
