@@ -312,11 +312,11 @@ namespace JavaPathClass
             [MethodImpl(MethodImplOptions.Synchronized)]
             set {
                 if (_labelError != null) {
-                    _labelError.Click -= new EventHandler(Label4_Click);
+                    _labelError.Click -= new EventHandler(labelError_Click);
                 }
                 _labelError = value;
                 if (_labelError != null) {
-                    _labelError.Click += new EventHandler(Label4_Click);
+                    _labelError.Click += new EventHandler(labelError_Click);
                 }
             }
         }
@@ -360,11 +360,11 @@ namespace JavaPathClass
             [MethodImpl(MethodImplOptions.Synchronized)]
             set {
                 if (_textPath != null) {
-                    _textPath.TextChanged -= new EventHandler(TextBox1_TextChanged);
+                    _textPath.TextChanged -= new EventHandler(textPath_TextChanged);
                 }
                 _textPath = value;
                 if (_textPath != null) {
-                    _textPath.TextChanged += new EventHandler(TextBox1_TextChanged);
+                    _textPath.TextChanged += new EventHandler(textPath_TextChanged);
                 }
             }
         }
@@ -374,11 +374,11 @@ namespace JavaPathClass
             [MethodImpl(MethodImplOptions.Synchronized)]
             set {
                 if (_dialogOpenFile != null) {
-                    _dialogOpenFile.FileOk -= new System.ComponentModel.CancelEventHandler(OpenFileDialog1_FileOk_1);
+                    _dialogOpenFile.FileOk -= new System.ComponentModel.CancelEventHandler(dialogOpenFile_FileOk);
                 }
                 _dialogOpenFile = value;
                 if (_dialogOpenFile != null) {
-                    _dialogOpenFile.FileOk += new System.ComponentModel.CancelEventHandler(OpenFileDialog1_FileOk_1);
+                    _dialogOpenFile.FileOk += new System.ComponentModel.CancelEventHandler(dialogOpenFile_FileOk);
                 }
             }
         }
@@ -563,7 +563,7 @@ namespace JavaPathClass
         {
         }
 
-        private void TextBox1_TextChanged(object sender, EventArgs e)
+        private void textPath_TextChanged(object sender, EventArgs e)
         {
         }
 
@@ -594,7 +594,7 @@ namespace JavaPathClass
             }
         }
 
-        private void Label4_Click(object sender, EventArgs e)
+        private void labelError_Click(object sender, EventArgs e)
         {
         }
 
@@ -688,7 +688,7 @@ namespace JavaPathClass
             }
         }
 
-        private void OpenFileDialog1_FileOk_1(object sender, System.ComponentModel.CancelEventArgs e)
+        private void dialogOpenFile_FileOk(object sender, System.ComponentModel.CancelEventArgs e)
         {
         }
 
